@@ -78,10 +78,12 @@ public class Level {
 				bike.crash = true;
 				break;
 			case "click":
+				int? asked = Application.levelAsked;
 				Application.levelAsked = null;
 				menu.OnClick(word);
 				if (Application.levelAsked == Application.loadedLevel)
 					Build();
+				Application.levelAsked ??= asked;
 				break;
 			case "exit":
 				exitPenel.OnClick(word);

@@ -126,7 +126,6 @@ namespace UnityEngine
 		}
 	}
 
-	// Kept in memory for the run.
 	public static class PlayerPrefs {
 		static Dictionary<string, int> ints = new Dictionary<string, int>();
 
